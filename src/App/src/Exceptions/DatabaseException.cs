@@ -1,0 +1,5 @@
+namespace CardPaymentServiceApp.Exceptions {
+    public class DatabaseException: Exception {
+        public string[]? Details { get; private set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CardPaymentServiceApp.Exceptions {
+    public class EmpresaNotFoundException: Exception {
+        public EmpresaNotFoundException() :
+            base(Resource.EmpresaNotFound) { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CardPaymentServiceApp.Exceptions {
+    public class InvalidAuthTokenException: Exception {
+        public InvalidAuthTokenException(string guid) :
+            base(Resource.InvalidAuthToken + guid) { }
+    }
+}

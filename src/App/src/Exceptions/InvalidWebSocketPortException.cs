@@ -1,0 +1,6 @@
+namespace CardPaymentServiceApp.Exceptions {
+    public class InvalidWebSocketPortException: Exception {
+        public InvalidWebSocketPortException() :
+            base(Resource.InvalidPort) { }
+    }
+}

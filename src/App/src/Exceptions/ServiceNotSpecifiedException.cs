@@ -1,0 +1,6 @@
+namespace CardPaymentServiceApp.Exceptions {
+    public class ServiceNotSpecifiedException: Exception {
+        public ServiceNotSpecifiedException():
+            base(Resource.ServiceNotSpecified) { }
+    }
+}
