@@ -78,7 +78,7 @@ namespace CardPaymentServiceApp.Forms
         private void BtnPreview_Click(object sender, EventArgs e)
         {
             var viewer = new TextPreviewWindow(
-                text: receipt,
+                content: receipt,
                 title: "Pré-visualização do cupom"
             )
             {

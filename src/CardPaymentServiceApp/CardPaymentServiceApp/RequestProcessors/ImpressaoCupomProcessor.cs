@@ -148,6 +148,7 @@ public class ImpressaoCupomProcessor : RequestProcessorBase, IRequestProcessor
 
         var page = doc.AddPage();
         var xgfx = XGraphics.FromPdfPage(page);
+        PdfSharp.Fonts.GlobalFontSettings.UseWindowsFontsUnderWindows = true;
         var font = new XFont("Courier", 10);
 
         double x = 20;

@@ -46,9 +46,9 @@ public class TefLinxDllProcessor : RequestProcessorBase, IRequestProcessor
         return WebSocketResponse.Ok(rdiTef);
     }
 
-    public static int PagarCartao(string opcao, int valor, int parcelas, ref string nsu, ref string cupomEstendido, ref string logEstendido, ref string cupom)
+    public static int PagarCartao(string sMode, int nValor, int nNumParcelas, ref string pCodRespAut, ref string pNSUHost, ref string pNSULoja, ref string pNomeBandeira)
     {
         var tef = new TEF();
-        return tef.PagarCartao(valor.ToString(), ref nsu, opcao, parcelas, ref cupomEstendido, ref logEstendido, ref cupom);
+        return tef.PagarCartao(nValor.ToString(), ref pCodRespAut, sMode, nNumParcelas, ref pNSUHost, ref pNSULoja, ref pNomeBandeira);
     }
 }

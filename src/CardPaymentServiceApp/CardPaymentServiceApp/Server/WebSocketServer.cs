@@ -161,7 +161,7 @@ namespace CardPaymentServiceApp.Server
 
         public static WebSocketResponse ProcessObject(dynamic json)
         {
-            ArgumentNullException.ThrowIfNull(json);
+            ArgumentNullException.ThrowIfNull((object)json);
             var jsonDoc = JsonDocument.Parse(JsonSerializer.Serialize(json));
             return RequestProcessorFactory.CreateRequestProcessor(jsonDoc).ProcessRequest(jsonDoc);
         }

@@ -2,6 +2,7 @@ using CardPaymentServiceApp.Data;
 using CardPaymentServiceApp.Exceptions;
 using CardPaymentServiceApp.JsonModels;
 using CardPaymentServiceApp.Model;
+using CardPaymentServiceApp.Model.Constants;
 using CardPaymentServiceApp.Util;
 using System.Text.Json;
 
@@ -127,6 +128,30 @@ namespace CardPaymentServiceApp.Service
             rdiTef.Status = "C";
             Update(rdiTef);
             Commit();
+        }
+
+        public string BuscarCnpj(int mteSerie, int mteSeq)
+        {
+            var cnpj = (from mte in db.MovimentosTesouraria
+                        from str in db.Setores
+                        from emp in db.Empresas
+                        where mte.MteSerie == mteSerie && mte.MteSeq == mteSeq
+                            && mte.MteStrRecep == str.StrCod
+                            && str.StrEmpCod == emp.EmpCod
+                        select emp.EmpCgc).FirstOrDefault();
+
+            return cnpj ?? throw new EmpresaNotFoundException();
+        }
+
+        public bool VerificarFechamentoCaixaRecepcao(int mteSerie, int mteSeq)
+        {
+            return (from ifr in db.CompFechamentosRecep
+                    from fcx in db.FechamentosCaixa
+                    where ifr.IfrMteSerie == mteSerie && ifr.IfrMteSeq == mteSeq
+                        && ifr.IfrFcxCcrCaixa == fcx.FcxCcrCaixa && ifr.IfrFcxDthrAtual == fcx.FcxDthrAtual
+                        && fcx.FcxRecepStatus == FechamentoCaixaStatus.Recepcao
+                        && fcx.FcxStatus != FechamentoCaixaStatus.Cancelado
+                    select ifr).Any();
         }
 
         public RecebimentoTef? BuscarRdiTefPorMteRdi(int mteSeq, int mteSerie, int rdiSeq)
