@@ -92,7 +92,7 @@ namespace CardPaymentServiceApp
             ImpressaoCupomProcessor.MainWindow = this;
 
             // Lida com a primeira exibição da janela
-            this.Shown += MainWindow_Shown;
+            this.BeginInvoke(new MethodInvoker(() => MainWindow_Shown(this, EventArgs.Empty)));
 
             // Inicia o WebSocketServer
             this.Start();

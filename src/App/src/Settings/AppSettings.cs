@@ -30,7 +30,7 @@ namespace CardPaymentServiceApp.Settings {
         [Category("Banco de dados"), DisplayName("Tipo (SQL Server ou Oracle)")]
         public string DatabaseType { get; set; } = "SQL Server";
 
-        [Category("Banco de dados"), DisplayName("Servidor")]
+        [Category("Banco de dados"), DisplayName("Servidor do banco")]
         public string DatabaseHost { get; set; } = "";
 
         [Category("Banco de dados"), DisplayName("Banco")]
