@@ -16,9 +16,6 @@ namespace CardPaymentServiceApp.Util {
             logger.Print("Validando ambiente...");
             var problems = new List<string>();
             try {
-                if (!AppSettings.FileExists) {
-                    throw new ConfigFileNotFoundException();
-                }
                 AppSettings.Reload();
                 logger.Print("Arquivo de configurações ok");
             } catch (Exception ex) {

@@ -37,7 +37,7 @@ namespace CardPaymentServiceApp.Service
             if (!System.Guid.TryParse(token, out _))
                 throw new InvalidAuthTokenException(token);
 
-            var row = db.TokensAutenticacao.Where(grw => grw.Guid == token).ToList().FirstOrDefault()
+            var row = db.TokensAutenticacao.FirstOrDefault(grw => grw.Guid == token)
                 ?? throw new AuthTokenNotFoundException(token);
 
             if (row.DataHora < DateTime.Now.AddHours(-TokenLifetimeHours))
