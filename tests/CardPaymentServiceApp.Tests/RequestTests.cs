@@ -1,3 +1,5 @@
+using System.Net.WebSockets;
+using System.Text;
 using System.Text.Json;
 using CardPaymentServiceApp.Model;
 using CardPaymentServiceApp.Server;
@@ -57,6 +59,22 @@ namespace CardPaymentServiceApp.Tests
             Assert.Equal("erro", ProgramFixture.Send("isto não é JSON").GetProperty("Status").GetString());
             AssertError(program.Send(new { service = "TefLinxWebCheckout", token = program.Token, function = "Estornar" }), Resource.FunctionNotFound + "Estornar");
             AssertError(program.Send(new { service = "ImpressaoCupom", token = program.Token, function = "Estornar" }), Resource.FunctionNotFound + "Estornar");
+        }
+
+        [Fact]
+        public void ALongRequestIsReadWholeAndAClientThatStaysConnectedDoesNotHoldTheOthers()
+        {
+            var longRequest = new { service = "TefLinxWebCheckout", token = program.Token, function = "GerarRequestKey", observacao = new string('x', 10000) };
+            Assert.Equal("ok", program.Send(longRequest).GetProperty("Status").GetString());
+
+            using var idle = new ClientWebSocket();
+            idle.ConnectAsync(new Uri($"ws://127.0.0.1:{ProgramFixture.Port}/"), CancellationToken.None).Wait();
+            idle.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(JsonSerializer.Serialize(new { service = "Pix" }))), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+            idle.ReceiveAsync(new ArraySegment<byte>(new byte[1024]), CancellationToken.None).Wait();
+
+            var next = Task.Run(() => program.Send(new { service = "Pix" }));
+            Assert.True(next.Wait(TimeSpan.FromSeconds(10)));
+            AssertError(next.Result, Resource.PaymentServiceNotSupported + "Pix");
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Net;
 using System.Net.WebSockets;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.Json;
 using CardPaymentServiceApp.Exceptions;
@@ -88,7 +89,8 @@ namespace CardPaymentServiceApp.Server
             if (context.Request.IsWebSocketRequest)
             {
                 WebSocket webSocket = context.AcceptWebSocketAsync(null).Result.WebSocket;
-                HandleConnection(webSocket).Wait();
+                Task.Run(() => HandleConnection(webSocket)).ContinueWith(
+                    task => log.Print(task.Exception!.GetFormattedExceptionChainMessage()), TaskContinuationOptions.OnlyOnFaulted);
             }
             else
             {
@@ -98,11 +100,18 @@ namespace CardPaymentServiceApp.Server
             }
         }
 
-        private async Task HandleConnection(WebSocket ws)
+        private async Task HandleConnection(WebSocket webSocket)
         {
+            using var ws = webSocket;
             var buffer = new byte[BufferLength];
-            var result = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
-            var receivedMessage = Encoding.UTF8.GetString(buffer, 0, result.Count);
+            var message = new MemoryStream();
+            WebSocketReceiveResult result;
+            do
+            {
+                result = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                message.Write(buffer, 0, result.Count);
+            } while (!result.EndOfMessage);
+            var receivedMessage = Encoding.UTF8.GetString(message.ToArray());
             var response = ProcessReceivedMessage(receivedMessage);
             log.Print(response);
             if (ws.State == WebSocketState.Open)
@@ -127,9 +136,10 @@ namespace CardPaymentServiceApp.Server
                 }
             }
             ws.CloseAsync(result.CloseStatus ?? WebSocketCloseStatus.NormalClosure, result.CloseStatusDescription ?? "", CancellationToken.None).Wait();
-            ws.Dispose();
         }
 
+        // As conexões são atendidas em paralelo, mas as requisições são processadas uma de cada vez
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private WebSocketResponse ProcessReceivedMessage(string message)
         {
             try
