@@ -63,7 +63,7 @@ namespace CardPaymentServiceApp.Data {
 
         private static bool TableExistsInSqlServer(DatabaseContext context, string tableName) {
             var conn = context.Database.GetDbConnection();
-            conn.Open();
+            context.Database.OpenConnection();
             using(var cmd = conn.CreateCommand()) {
                 cmd.CommandText = @"
                 SELECT COUNT(*)
@@ -74,6 +74,7 @@ namespace CardPaymentServiceApp.Data {
                 param.Value = tableName;
                 cmd.Parameters.Add(param);
                 var result = cmd.ExecuteScalar();
+                context.Database.CloseConnection();
                 if (result is not null) {
                     return (int)result > 0;
                 } else {
@@ -84,7 +85,7 @@ namespace CardPaymentServiceApp.Data {
 
         private static bool TableExistsInOracle(DatabaseContext context, string tableName) {
             var conn = context.Database.GetDbConnection();
-            conn.Open();
+            context.Database.OpenConnection();
             using (var cmd = conn.CreateCommand()) {
                 cmd.CommandText = @"
                     SELECT COUNT(*) 
@@ -94,8 +95,10 @@ namespace CardPaymentServiceApp.Data {
                 param.ParameterName = "tableName";
                 param.Value = tableName.ToUpper();
                 cmd.Parameters.Add(param);
-                if (cmd.ExecuteScalar() is not null) {
-                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                var result = cmd.ExecuteScalar();
+                context.Database.CloseConnection();
+                if (result is not null) {
+                    return Convert.ToInt32(result) > 0;
                 } else {
                     throw new DatabaseException(String.Format(Resource.ErrorCheckingForTable, tableName));
                 }
