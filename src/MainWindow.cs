@@ -234,12 +234,12 @@ namespace CardPaymentServiceApp
 
         private void BtnOpenAppFolder_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Environment.CurrentDirectory);
+            System.Diagnostics.Process.Start("explorer.exe", FilePathUtils.GetApplicationDirectory());
         }
 
         private void BtnOpenLogFolder_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Path.Combine(Environment.CurrentDirectory, "logs"));
+            System.Diagnostics.Process.Start("explorer.exe", LogFileManager.LogsFolder);
         }
         private void BtnEnvChecklist_Click(object sender, EventArgs e)
         {

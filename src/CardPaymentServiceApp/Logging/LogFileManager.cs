@@ -1,10 +1,11 @@
 using System.IO.Compression;
+using CardPaymentServiceApp.Util;
 
 namespace CardPaymentServiceApp.Logging
 {
     public sealed class LogFileManager : IDisposable
     {
-        public const string LogsFolder = "logs";
+        public static readonly string LogsFolder = FilePathUtils.GetFileInsideApplicationDirectory("logs");
         private const string LogFileBaseName = "CardPaymentServiceApp";
         private const string LogFileExtension = ".log";
         private const double MaxFileSizeInMegaBytes = 100;
