@@ -77,7 +77,7 @@ namespace CardPaymentServiceApp.Forms
 
         private void BtnPreview_Click(object sender, EventArgs e)
         {
-            var viewer = new TextPreviewWindow(
+            using var viewer = new TextPreviewWindow(
                 content: receipt,
                 title: "Pré-visualização do cupom"
             )

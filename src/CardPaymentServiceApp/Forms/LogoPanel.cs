@@ -42,7 +42,7 @@ namespace CardPaymentServiceApp.Forms
 
         private void PaintLogo(Graphics g)
         {
-            Image image = Properties.Resources.RGB_velvibex_horizontal_branco;
+            using Image image = Properties.Resources.RGB_velvibex_horizontal_branco;
             float logoAspectRatio = (float)(image.Width) / (float)(image.Height);
 
             int width;

@@ -58,7 +58,7 @@ namespace CardPaymentServiceApp.JsonModels
 
             if (element.ValueKind == JsonValueKind.Number)
             {
-                return element.GetInt32();
+                return element.TryGetInt32(out int valueNumber) ? valueNumber : null;
             }
             else if (element.ValueKind == JsonValueKind.String)
             {
@@ -146,7 +146,7 @@ namespace CardPaymentServiceApp.JsonModels
                 return null;
             }
 
-            return element.GetDateTime();
+            return element.TryGetDateTime(out DateTime value) ? value : null;
         }
     }
 }

@@ -80,7 +80,7 @@ public class ImpressaoCupomProcessor : RequestProcessorBase, IRequestProcessor
                     () =>
                     {
                         var printJob = new PrintDocument();
-                        var wnd = new PrintReceiptWindow(receipt);
+                        using var wnd = new PrintReceiptWindow(receipt);
                         UpdateDefaultPrinterName(wnd, printJob);
                         wnd.BtnPrint.Click += (object? sender, EventArgs e) =>
                         {
@@ -123,7 +123,8 @@ public class ImpressaoCupomProcessor : RequestProcessorBase, IRequestProcessor
         printJob.PrintPage += (object? sender, PrintPageEventArgs e) =>
         {
             ArgumentNullException.ThrowIfNull(e.Graphics, "e.Graphics");
-            e.Graphics.DrawString(receipt!, new Font(FontFamily.GenericMonospace, 10), System.Drawing.Brushes.Black, 20, 10);
+            using var font = new Font(FontFamily.GenericMonospace, 10);
+            e.Graphics.DrawString(receipt!, font, System.Drawing.Brushes.Black, 20, 10);
         };
         printJob.Print();
     }
@@ -132,7 +133,7 @@ public class ImpressaoCupomProcessor : RequestProcessorBase, IRequestProcessor
     {
         ArgumentNullException.ThrowIfNull(receipt);
 
-        var dlg = new SaveFileDialog
+        using var dlg = new SaveFileDialog
         {
             Title = Resource.SaveReceiptPdf,
             DefaultExt = ".pdf"
