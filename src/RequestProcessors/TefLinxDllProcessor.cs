@@ -20,19 +20,19 @@ public class TefLinxDllProcessor : RequestProcessorBase, IRequestProcessor
         ArgumentException.ThrowIfNullOrWhiteSpace(opcao);
         opcao = opcao.ToUpper();
         if (!TransactionTypes.Contain(opcao)) throw new TefLinxException(json, -1);
-        string cupom = "";
-        string cupomLimpo = "";
         string nsu = "";
-        string log = "";
+        string cupomCompleto = "";
+        string cupomEstendido = "";
+        string logEstendido = "";
         var status = 0;
 
         var valorStr = json.GetStringOrNull("valor");
-        var varcelasStr = json.GetStringOrNull("parcelas");
+        var parcelasStr = json.GetStringOrNull("parcelas");
 
         try
         {
             var tef = new TEF();
-            status = tef.PagarCartao(valorStr, ref cupom, opcao, Convert.ToInt32(varcelasStr), ref nsu, ref log, ref cupomLimpo);
+            status = tef.PagarCartao(valorStr, ref nsu, opcao, Convert.ToInt32(parcelasStr), ref cupomEstendido, ref logEstendido, ref cupomCompleto);
         }
         catch (Exception ex)
         {
@@ -41,7 +41,7 @@ public class TefLinxDllProcessor : RequestProcessorBase, IRequestProcessor
 
         if (status != 0) throw new TefLinxException(json, status);
 
-        var rdiTef = rdiTefService.InsertRecebimentoTEF(opcao, cupom, cupomLimpo, nsu, log);
+        var rdiTef = rdiTefService.InsertRecebimentoTEF(opcao, nsu, cupomCompleto, cupomEstendido, logEstendido);
 
         return WebSocketResponse.Ok(rdiTef);
     }

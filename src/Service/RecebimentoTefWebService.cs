@@ -61,9 +61,9 @@ namespace CardPaymentServiceApp.Service
             string nsu = jsonResponseLinx.GetStringOrNull("administrativeCode")
                 ?? throw new ArgumentNullException(nameof(nsu));
 
-            double decimalValue = jsonResponseLinx.GetDoubleOrNull("paymentAmount")
+            double paymentAmount = jsonResponseLinx.GetDoubleOrNull("paymentAmount")
                 ?? throw new ArgumentNullException("paymentAmount");
-            decimal valor = (decimal)decimalValue;
+            decimal valor = (decimal)paymentAmount;
 
             string cupom = jsonResponseLinx.GetStringOrNull("requestKey") ?? numeroCupomCancelamento ?? throw new ArgumentNullException(nameof(numeroCupomCancelamento));
 
