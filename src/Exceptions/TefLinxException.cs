@@ -1,4 +1,5 @@
 using CardPaymentServiceApp.JsonModels;
+using CardPaymentServiceApp.Util;
 using System.Text.Json;
 
 namespace CardPaymentServiceApp.Exceptions {
@@ -13,8 +14,8 @@ namespace CardPaymentServiceApp.Exceptions {
             string? opcao = json.GetStringOrNull("opcao");
 
             return errorCode switch {
-                -1 => Resource.TransactionTypeNotSupported + opcao,
-                11 => Resource.UnauthorizedTransaction + errorCode,
+                ResultCodes.UnsupportedTransactionType => Resource.TransactionTypeNotSupported + opcao,
+                ResultCodes.Unauthorized => Resource.UnauthorizedTransaction + errorCode,
                 _ => Resource.TefLinxGenericError + errorCode
             };
         }

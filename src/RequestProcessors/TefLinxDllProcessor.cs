@@ -19,7 +19,7 @@ public class TefLinxDllProcessor : RequestProcessorBase, IRequestProcessor
         var opcao = json.GetStringOrNull("opcao");
         ArgumentException.ThrowIfNullOrWhiteSpace(opcao);
         opcao = opcao.ToUpper();
-        if (!TransactionTypes.Contain(opcao)) throw new TefLinxException(json, -1);
+        if (!TransactionTypes.Contain(opcao)) throw new TefLinxException(json, ResultCodes.UnsupportedTransactionType);
         string nsu = "";
         string cupomCompleto = "";
         string cupomEstendido = "";
@@ -39,7 +39,7 @@ public class TefLinxDllProcessor : RequestProcessorBase, IRequestProcessor
             throw new TefLinxException(ex.Message);
         }
 
-        if (status != 0) throw new TefLinxException(json, status);
+        if (status != ResultCodes.Ok) throw new TefLinxException(json, status);
 
         var rdiTef = rdiTefService.InsertRecebimentoTEF(opcao, nsu, cupomCompleto, cupomEstendido, logEstendido);
 

@@ -15,17 +15,17 @@ namespace CardPaymentServiceApp.Server
 
         public static WebSocketResponse Ok(object result)
         {
-            return new WebSocketResponse("ok", result);
+            return new WebSocketResponse(WebSocketResponseStatus.Ok, result);
         }
 
         public static WebSocketResponse Error(string msg)
         {
-            return new WebSocketResponse("erro", msg);
+            return new WebSocketResponse(WebSocketResponseStatus.Error, msg);
         }
 
         public static WebSocketResponse Error(string[] msgs)
         {
-            return new WebSocketResponse("erro", msgs);
+            return new WebSocketResponse(WebSocketResponseStatus.Error, msgs);
         }
 
         public override string ToString()

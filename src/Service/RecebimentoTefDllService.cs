@@ -2,6 +2,7 @@ using System.Globalization;
 using CardPaymentServiceApp.Data;
 using static CardPaymentServiceApp.Util.PowerBuilderFunctions;
 using CardPaymentServiceApp.Model;
+using CardPaymentServiceApp.Model.Constants;
 
 namespace CardPaymentServiceApp.Service
 {
@@ -22,7 +23,7 @@ namespace CardPaymentServiceApp.Service
                 Id = id,
                 Nsu = nsu,
                 Tipo = opcao,
-                Status = "E",
+                Status = RecebimentoTefStatus.Gerado,
                 Log = logEstendido,
                 CupomCompleto = cupomCompleto,
                 CupomEstendido = cupomEstendido,

@@ -81,8 +81,8 @@ namespace CardPaymentServiceApp.Service
                 Data = jsonResponseLinx.GetDateTimeOrNull("acquirerAuthorizationDateTime"),
                 Operadora = jsonResponseLinx.GetStringOrNull("cardOperator"),
                 Rede = jsonResponseLinx.GetStringOrNull("acquirerCode"),
-                Parcela = opcao == "CREDITO" ? 1 : 0,
-                Status = opcao == "CNC" ? "C" : "E",
+                Parcela = opcao == RecebimentoTefTipo.Credito ? 1 : 0,
+                Status = opcao == RecebimentoTefTipo.Cancelamento ? RecebimentoTefStatus.Cancelado : RecebimentoTefStatus.Gerado,
 
                 ValorParcela = 0,
                 Taxa = 0,
@@ -125,7 +125,7 @@ namespace CardPaymentServiceApp.Service
             ArgumentNullException.ThrowIfNull(rdiTefId, nameof(rdiTefId));
 
             var rdiTef = BuscarRdiTef(rdiTefId);
-            rdiTef.Status = "C";
+            rdiTef.Status = RecebimentoTefStatus.Cancelado;
             Update(rdiTef);
             Commit();
         }
