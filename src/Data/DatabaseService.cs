@@ -54,7 +54,7 @@ namespace CardPaymentServiceApp.Data {
         public bool TableExists(DatabaseContext context, string tableName) {
             AppSettings settings = AppSettings.Retrieve();
             if (settings.DatabaseType == "SQL Server") {
-                return TableExistsInSqlServer(context, tableName); ;
+                return TableExistsInSqlServer(context, tableName);
             } else if (settings.DatabaseType == "Oracle") {
                 return TableExistsInOracle(context, tableName);
             }

@@ -43,12 +43,12 @@ namespace CardPaymentServiceApp.Forms
         private void PaintLogo(Graphics g)
         {
             using Image image = Properties.Resources.RGB_velvibex_horizontal_branco;
-            float logoAspectRatio = (float)(image.Width) / (float)(image.Height);
+            float logoAspectRatio = (float)image.Width / image.Height;
 
             int width;
             int height;
 
-            if ((float)(this.Width) / (float)(this.Height) > logoAspectRatio)
+            if ((float)this.Width / this.Height > logoAspectRatio)
             {
                 height = this.Height;
                 width = (int)(height * logoAspectRatio);

@@ -1,4 +1,3 @@
-using CardPaymentServiceApp;
 using CardPaymentServiceApp.RequestProcessors;
 using System.Text.RegularExpressions;
 
@@ -96,15 +95,6 @@ namespace CardPaymentServiceApp.Forms
             return (int)TxtParcelas.Value;
         }
 
-        private int GetPaymentAmount()
-        {
-            if (int.TryParse(GetFormattedStringValue(), out int result))
-            {
-                return result;
-            }
-            return -1;
-        }
-
         private string GetFormattedStringValue()
         {
             return Regex.Replace(TxtValue.Text.Trim(), @"\D", "");
@@ -119,7 +109,6 @@ namespace CardPaymentServiceApp.Forms
                 return;
             }
 
-            int paymentAmmount = GetPaymentAmount();
             int installments = GetInstallments();
 
             string codRespAut = "";
@@ -131,7 +120,7 @@ namespace CardPaymentServiceApp.Forms
             {
                 int result = TefLinxDllProcessor.PagarCartao(
                     sMode: mode,
-                    nValor: paymentAmmount,
+                    nValor: paymentAmount,
                     nNumParcelas: installments,
                     pCodRespAut: ref codRespAut,
                     pNSUHost: ref nsuHost,

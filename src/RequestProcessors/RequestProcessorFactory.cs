@@ -9,7 +9,7 @@ public static class RequestProcessorFactory
     public static IRequestProcessor CreateRequestProcessor(JsonDocument json)
     {
         var paymentService = json.GetStringOrNull("service") ?? throw new ServiceNotSpecifiedException();
-        IRequestProcessor proc = paymentService switch
+        return paymentService switch
         {
             AuthProcessor.ProcessorId => new AuthProcessor(),
             TefLinxDllProcessor.ProcessorId => new TefLinxDllProcessor(),
@@ -17,6 +17,5 @@ public static class RequestProcessorFactory
             ImpressaoCupomProcessor.ProcessorId => new ImpressaoCupomProcessor(),
             _ => throw new PaymentServiceNotSupportedException(paymentService),
         };
-        return proc;
     }
 }

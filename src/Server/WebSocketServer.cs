@@ -7,7 +7,6 @@ using System.Text.Json;
 using CardPaymentServiceApp.Exceptions;
 using CardPaymentServiceApp.Logging;
 using CardPaymentServiceApp.RequestProcessors;
-using CardPaymentServiceApp.Server;
 using CardPaymentServiceApp.Settings;
 
 namespace CardPaymentServiceApp.Server

@@ -37,9 +37,8 @@ namespace CardPaymentServiceApp.Service
             if (queryRdiTef.Count == 0)
                 throw new RecebimentoTefNotFoundException(id);
 
-            var rdiTef = queryRdiTef.FirstOrDefault()
+            return queryRdiTef.FirstOrDefault()
                 ?? throw new RecebimentoTefNotFoundException(id);
-            return rdiTef;
         }
 
         public RecebimentoTef InsertRecebimentoTEF(string opcao, string cupomCompleto, JsonElement? jsonResponseLinx, string? numeroCupomCancelamento)
@@ -69,7 +68,7 @@ namespace CardPaymentServiceApp.Service
 
             opcao = opcao.Trim().ToUpper();
 
-            var rdiTef = new RecebimentoTef
+            return new RecebimentoTef
             {
                 Id = id,
                 Nsu = nsu,
@@ -89,8 +88,6 @@ namespace CardPaymentServiceApp.Service
                 Log = "",
                 CupomEstendido = "",
             };
-
-            return rdiTef;
         }
 
         public string BuscarCupom(int mteSerie, int mteSeq, int rdiSeq)
