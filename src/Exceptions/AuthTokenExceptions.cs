@@ -1,7 +1,7 @@
 namespace CardPaymentServiceApp.Exceptions {
     public class AuthTokenNotFoundException: Exception {
         public AuthTokenNotFoundException(string guid) :
-            base(Resource.AuthTokenNotFound + guid) {; }
+            base(Resource.AuthTokenNotFound + guid) { }
     }
     public class AuthTokenExpiredException: Exception {
         public AuthTokenExpiredException(string guid) :
