@@ -214,7 +214,8 @@ namespace CardPaymentServiceApp
 
         private void BtnTestDPosLinx_Click(object sender, EventArgs e)
         {
-            new TefLinxTestWindow().ShowDialog(this);
+            using var testWindow = new TefLinxTestWindow();
+            testWindow.ShowDialog(this);
         }
 
         private void BtnQuit_Click(object sender, EventArgs e)
